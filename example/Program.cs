@@ -9,17 +9,17 @@ namespace vellaRen.Example
         public static void Main(string[] args)
         {
             var service = new OrderProcessingService();
-            service.Devices.Add(new Device { Key = "DEVICE-1", StoreCode = "STORE-1" });
-            service.Stores.Add(new Store { Code = "STORE-1" });
-            service.Products.Add(new Product { Id = 1, LookupCode = "A", Price = 1.50m });
-            service.Products.Add(new Product { Id = 2, LookupCode = "B", Price = 2.25m });
-            service.Products.Add(new Product { Id = 3, LookupCode = "C", Price = 4.00m });
+            service.Records.AddRange(new object[]
+            {
+                new Device { Key = "D1", StoreCode = "S1" }, new Store { Code = "S1" },
+                new Product { LookupCode = "A", Price = 1.50m }, new Product { LookupCode = "B", Price = 2.25m }, new Product { LookupCode = "C", Price = 4.00m }
+            });
             var client = new OrderProcessingClient();
             var host = service.Open(client.Endpoint.Address.Uri.ToString());
-            var credential = new Credential { ClientCode = "CLIENT-1", DeviceKey = "DEVICE-1" };
-            var order = new SalesOrder { StoreCode = client.GetStoreByDeviceKey(credential, "DEVICE-1").Code, LookupCodes = args.ToList() };
-            order = client.CalculateOrder(credential, "DEVICE-1", order, null);
-            var detail = client.GetOrder(credential, client.SubmitOrder(credential, "DEVICE-1", order, null));
+            var credential = new Credential { DeviceKey = "D1" };
+            var order = new SalesOrder { StoreCode = client.GetStoreByDeviceKey(credential, "D1").Code, LookupCodes = args.ToList() };
+            var number = client.SubmitOrder(credential, "D1", client.CalculateOrder(credential, "D1", order, null), null);
+            var detail = client.GetOrder(credential, number);
             Console.WriteLine($"Order {detail.Number}: {detail.Status}, store {detail.Order.StoreCode}, total {detail.Order.Total}");
             client.Close();
             host.Close();
